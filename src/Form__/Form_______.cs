@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Db4objects.Db4o;
-using Db4objects.Db4o.Query;
 
 namespace sch
 {
