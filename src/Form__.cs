@@ -221,6 +221,7 @@ namespace sch
             textBox勤務ID.Text = 勤務ID;
             textBox勤務名.Text = 勤務名;
             
+            日別加算設定クラスBindingSource.Position = 0;
             日別加算設定クラスBindingSource.DataSource = blist;
         }
 

@@ -10,8 +10,10 @@ namespace sch.Tests
     static class Modal
     {
         // Runs action; each window it opens is recorded (a message box by its text, another by its
-        // type name) and answered with the next of answers (then with OK).
-        public static List<string> Answer(Action action, params DialogResult[] answers)
+        // type name) and answered with the next of answers (then with OK): a DialogResult, or for a
+        // file dialog the file name typed in before its Open/Save button is pressed; or what a user
+        // does in that window, ending with its closing.
+        public static List<string> Answer(Action action, params object[] answers)
         {
             var seen = new List<string>();
             var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
@@ -26,7 +28,17 @@ namespace sch.Tests
                     handled.Add(f);
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     seen.Add(text != null ? (string)text.GetValue(f) : f.GetType().Name);
-                    f.DialogResult = seen.Count <= answers.Length ? answers[seen.Count - 1] : DialogResult.OK;
+                    object answer = seen.Count <= answers.Length ? answers[seen.Count - 1] : DialogResult.OK;
+                    var dialog = Field(f, "owner") as FileDialog;
+                    if (answer is Action<Form>)
+                        ((Action<Form>)answer)(f);
+                    else if (answer is string && dialog != null)
+                    {
+                        ((ComboBox)Field(dialog, "fileNameComboBox")).Text = (string)answer;
+                        ((Button)Field(dialog, "openSaveButton")).PerformClick();
+                    }
+                    else
+                        f.DialogResult = (DialogResult)answer;
                 }
             };
             timer.Start();
@@ -40,6 +52,17 @@ namespace sch.Tests
                 timer.Dispose();
             }
             return seen;
+        }
+
+        public static object Field(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+                if (f != null)
+                    return f.GetValue(o);
+            }
+            return null;
         }
 
         public static T Find<T>(Control parent, string name) where T : Control

@@ -54,6 +54,7 @@ namespace sch
             this.textBox勤務ID.Text = 勤務ID;
             this.textBox勤務名.Text = 勤務名;
 
+            this.個人別加算設定クラスBindingSource.Position = 0;
             this.個人別加算設定クラスBindingSource.DataSource = sList;
         }
 

@@ -468,7 +468,6 @@ namespace sch
             this.dataGridView氏名.RowTemplate.Height = 21;
             this.dataGridView氏名.Size = new System.Drawing.Size(261, 342);
             this.dataGridView氏名.TabIndex = 1;
-            this.dataGridView氏名.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView氏名_CellEnter);
             this.dataGridView氏名.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView氏名_CellEnter);
             // 
             // 表示順DataGridViewTextBoxColumn

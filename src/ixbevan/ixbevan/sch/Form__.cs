@@ -427,6 +427,7 @@ namespace sch
                 nameBindList.Add(kin);
             }
 
+            個人予定表クラスBindingSource.Position = 0;
             個人予定表クラスBindingSource.DataSource = nameBindList;
         }
         /// <summary>
@@ -442,7 +443,7 @@ namespace sch
                     || (System.Int32) (dataGridView氏名.Rows[e.RowIndex]).Cells[e.ColumnIndex].Value == 0)
                 {
                     dataGridView氏名.Rows[e.RowIndex].Cells[e.ColumnIndex].Value
-                        = String.Format("{0}", 10 * e.RowIndex + 10);
+                        = 10 * e.RowIndex + 10;
                 }
             }
             if (dataGridView氏名.Columns[e.ColumnIndex].Name == "氏名DataGridViewTextBoxColumn")
@@ -510,6 +511,7 @@ namespace sch
                 dayBindList.Add(kin);
             }
 
+            日別集計クラスBindingSource.Position = 0;
             日別集計クラスBindingSource.DataSource = dayBindList;
         }
 
@@ -579,6 +581,7 @@ namespace sch
                 personBindList.Add(kin);
             }
 
+            個人別集計クラスBindingSource.Position = 0;
             個人別集計クラスBindingSource.DataSource = personBindList;
         }
 
@@ -664,6 +667,7 @@ namespace sch
                 kinmuBindList.Add(kin);
             }
 
+            勤務クラスBindingSource.Position = 0;
             勤務クラスBindingSource.DataSource = kinmuBindList;
             dataGridView勤務.DataSource = 勤務クラスBindingSource;
         }
@@ -742,7 +746,7 @@ namespace sch
                         seed = seed - 12;
                     }
 
-                    String keyname = String.Format("{0:##}", seed);
+                    Int32 keyname = seed;
                     dataGridView勤務.Rows[e.RowIndex].Cells[i].Value = keyname;
 
                 }
