@@ -352,7 +352,7 @@ namespace sch
 				int m2;
 				
 				//month1
-				m2=0;
+				m2=32 - _月度開始日日付;
 				ListCompHK myComparator2 = new ListCompHK();
 				Predicate<日別勤務クラス> match1a = hibetu=>(hibetu.氏名==o.氏名&&hibetu.年==a年&&hibetu.月==a月);
 				hibetus = db1.Query(match1a, myComparator2);	
@@ -568,7 +568,6 @@ namespace sch
 
 			
 			StringFormat flowFormat1 = new StringFormat();
-			flowFormat1.FormatFlags = StringFormatFlags.DirectionVertical ;
 			flowFormat1.Alignment = StringAlignment.Center;
 			flowFormat1.LineAlignment  = StringAlignment.Near;
 			
@@ -733,7 +732,6 @@ namespace sch
 			StringFormat flowFormat1 = new StringFormat();
 			flowFormat1.Alignment = StringAlignment.Center ;
 			flowFormat1.LineAlignment  = StringAlignment.Center;
-			flowFormat1.FormatFlags = StringFormatFlags.DirectionVertical;
 			
 			Font drawFont1 = new Font("ＭＳ 明朝", 9);
 			
@@ -1518,6 +1516,7 @@ namespace sch
 				
 				//勤務情報がなかったとき
 				if(exist1Qo == false){
+					key1 = new 日別勤務クラス();
 					key1.氏名	=	OnmemYotei.個人複[roww].氏名;
 					key1.年		=	a年;
 					key1.月		=	a月;
@@ -1532,6 +1531,7 @@ namespace sch
 					
 				}
 				if(exist2Qo == false){
+					key2 = new 日別勤務クラス();
 					key2.氏名	=	OnmemYotei.個人複[roww].氏名;
 					key2.年		=	b年;
 					key2.月		=	b月;
@@ -1651,6 +1651,8 @@ namespace sch
 		                                      System.Drawing.Printing.PrintPageEventArgs e){
 
 			layout y = new layout();
+			e.Graphics.PageUnit = GraphicsUnit.Point;
+			e.Graphics.ScaleTransform(0.72f, 0.72f);
 			
 			//ページ描写
 			LineToPrint(e,y);
@@ -1765,7 +1767,6 @@ namespace sch
 			e.Graphics.DrawString("No  　氏　名", drawFont2, Brushes.Black, flowRect2, flowFormat2);
 			
 			StringFormat flowFormat1 = new StringFormat();
-			flowFormat1.FormatFlags = StringFormatFlags.DirectionVertical ;
 			flowFormat1.Alignment = StringAlignment.Center;
 			flowFormat1.LineAlignment  = StringAlignment.Near;
 			
@@ -1901,7 +1902,6 @@ namespace sch
 			StringFormat flowFormat1 = new StringFormat();
 			flowFormat1.Alignment = StringAlignment.Center ;
 			flowFormat1.LineAlignment  = StringAlignment.Center;
-			flowFormat1.FormatFlags = StringFormatFlags.DirectionVertical;
 			
 			Font drawFont1 = new Font("ＭＳ 明朝", 9);
 			
