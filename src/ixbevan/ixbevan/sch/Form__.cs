@@ -844,7 +844,28 @@ namespace sch
 
         private void buttonガイド印刷_Click(object sender, EventArgs e)
         {
-            return;
+            System.Drawing.Printing.PrintDocument guideDocument = new System.Drawing.Printing.PrintDocument();
+            guideDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(guideDocument_PrintPage);
+            guideDocument.Print();
+        }
+
+        /// <summary>
+        /// Fnキーガイド：勤務ごとに入力するキー(Shift+Fn)と勤務名・添え字をFnキー順に印刷する
+        /// </summary>
+        private void guideDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+        {
+            e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Point;
+            e.Graphics.ScaleTransform(0.72f, 0.72f);
+            System.Drawing.Font drawFont = new System.Drawing.Font("ＭＳ 明朝", 14);
+
+            var results = db.Query<勤務クラス>(Comparer<勤務クラス>.Create((x, y) =>
+                (x.Shiftキー ? 12 : 0) + x.Fnキー - (y.Shiftキー ? 12 : 0) - y.Fnキー));
+            int 行 = 0;
+            foreach (var kin in results)
+            {
+                String guide = String.Format("{0}F{1}  {2} {3}", kin.Shiftキー ? "Shift+" : "", kin.Fnキー, kin.勤務名, kin.添え字);
+                e.Graphics.DrawString(guide, drawFont, System.Drawing.Brushes.Black, 100, 100 + 30 * 行++);
+            }
         }
 
     }
