@@ -221,8 +221,10 @@ namespace sch
             textBox勤務ID.Text = 勤務ID;
             textBox勤務名.Text = 勤務名;
             
+            if (blist.Count == 0) dataGridView日別加算設定.AllowUserToAddRows = false;
             日別加算設定クラスBindingSource.Position = 0;
             日別加算設定クラスBindingSource.DataSource = blist;
+            dataGridView日別加算設定.AllowUserToAddRows = true;
         }
 
         private void dataGridView日別加算設定_CellEnter(object sender, DataGridViewCellEventArgs e)

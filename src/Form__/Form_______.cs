@@ -54,8 +54,10 @@ namespace sch
             this.textBox勤務ID.Text = 勤務ID;
             this.textBox勤務名.Text = 勤務名;
 
+            if (sList.Count == 0) dataGridView個人別加算設定.AllowUserToAddRows = false;
             this.個人別加算設定クラスBindingSource.Position = 0;
             this.個人別加算設定クラスBindingSource.DataSource = sList;
+            dataGridView個人別加算設定.AllowUserToAddRows = true;
         }
 
         private void dataGridView個人別加算設定_CellEnter(object sender, DataGridViewCellEventArgs e)

@@ -427,8 +427,10 @@ namespace sch
                 nameBindList.Add(kin);
             }
 
+            if (nameBindList.Count == 0) dataGridView氏名.AllowUserToAddRows = false;
             個人予定表クラスBindingSource.Position = 0;
             個人予定表クラスBindingSource.DataSource = nameBindList;
+            dataGridView氏名.AllowUserToAddRows = true;
         }
         /// <summary>
         /// 画面入力開始前に表示順に適切な番号を表示する
@@ -511,8 +513,10 @@ namespace sch
                 dayBindList.Add(kin);
             }
 
+            if (dayBindList.Count == 0) dataGridView日別.AllowUserToAddRows = false;
             日別集計クラスBindingSource.Position = 0;
             日別集計クラスBindingSource.DataSource = dayBindList;
+            dataGridView日別.AllowUserToAddRows = true;
         }
 
         private void button日別適用_Click(object sender, EventArgs e)
@@ -581,8 +585,10 @@ namespace sch
                 personBindList.Add(kin);
             }
 
+            if (personBindList.Count == 0) dataGridView個人.AllowUserToAddRows = false;
             個人別集計クラスBindingSource.Position = 0;
             個人別集計クラスBindingSource.DataSource = personBindList;
+            dataGridView個人.AllowUserToAddRows = true;
         }
 
         private void button個人別適用_Click(object sender, EventArgs e)
@@ -667,8 +673,10 @@ namespace sch
                 kinmuBindList.Add(kin);
             }
 
+            if (kinmuBindList.Count == 0) dataGridView勤務.AllowUserToAddRows = false;
             勤務クラスBindingSource.Position = 0;
             勤務クラスBindingSource.DataSource = kinmuBindList;
+            dataGridView勤務.AllowUserToAddRows = true;
             dataGridView勤務.DataSource = 勤務クラスBindingSource;
         }
 
