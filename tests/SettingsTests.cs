@@ -330,5 +330,16 @@ namespace sch.Tests
             Assert.Equal(7, Read<object>(path).Length);
             File.Delete(target);
         }
+
+        [Fact]
+        public void Fnキーガイドは勤務ごとのキーをFnキー順に印刷する()
+        {
+            Store(path, new 勤務クラス { 勤務ID = "02", 勤務名 = "夜勤", 添え字 = "'", Fnキー = 2 }, Shift("01", "日勤", 1),
+                new 勤務クラス { 勤務ID = "03", 勤務名 = "有休", Fnキー = 1, Shiftキー = true });
+            Open("radioButton更新");
+            string text = Printed.Text(() => Find<Button>("buttonガイド印刷").PerformClick());
+            Assert.Equal(new[] { "F1 日勤", "F2 夜勤 '", "Shift+F1 有休" },
+                text.Split('\n').Select(l => string.Join(" ", l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))).Where(l => l != "" && l != "\f"));
+        }
     }
 }
