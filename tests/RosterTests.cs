@@ -138,8 +138,9 @@ namespace sch.Tests
             ClickCell(-1, 4);
             Assert.Equal(new[] { true, false }, new[] { holidays[2], holidays[4] });
             Modal.Answer(() => form.Close());
-            var month = Read<年月クラス>(path).Single(m => m.月 == 12);
-            Assert.Equal(new[] { true, false, true }, new[] { month.get休日(2), month.get休日(4), month.get休日(5) });
+            Open("2026", "12");
+            holidays = (bool[])Field("OnMem休日");
+            Assert.Equal(new[] { true, false, true }, new[] { holidays[2], holidays[4], holidays[5] });
         }
 
         [Fact]

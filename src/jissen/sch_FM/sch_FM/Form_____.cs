@@ -206,7 +206,7 @@ namespace sch
 			//存在しているかどうかを判定する
 			if(nengetuset1.Count >0){
 				nengetuKey1 = (年月クラス)nengetuset1[0];
-				
+				if(_月度開始日日付 == 1) return;
 				if(nengetuKey1.get日(_月度開始日日付)!=null || _月度開始日日付 != 1){
 					Predicate<年月クラス> match1b =nen=>(nen.年==b年&&nen.月==b月);
 
