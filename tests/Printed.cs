@@ -11,7 +11,7 @@ namespace sch.Tests
     {
         public static string Text(Action print)
         {
-            string dir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             Func<string[]> pdfs = () => Directory.Exists(dir) ? Directory.GetFiles(dir, "*.pdf") : new string[0];
             var before = pdfs();
             print();
