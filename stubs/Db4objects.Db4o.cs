@@ -1,6 +1,7 @@
 // Stand-in for the db4o object database (Db4objects.Db4o), which no package registry serves.
 // Only the members that sch calls. Every stored object is written to the file with all its
-// fields (through Newtonsoft.Json, with type names) and read back when the file is opened again.
+// fields (through Newtonsoft.Json, with type names) as of its last Set, and read back when the
+// file is opened again; a change made in memory but not Set again is not stored.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -77,12 +78,15 @@ namespace Db4objects.Db4o
 
         private readonly string fileName;
         private readonly List<object> objects;
+        // each stored object's state as of its last Set (or as read from the file): what Commit writes
+        private readonly List<string> states;
 
         public FileContainer(string fileName)
         {
             this.fileName = fileName;
             string text = File.Exists(fileName) ? File.ReadAllText(fileName) : "";
             objects = JsonConvert.DeserializeObject<List<object>>(text, settings) ?? new List<object>();
+            states = objects.Select(State).ToList();
             if (!File.Exists(fileName))
             {
                 Commit();
@@ -100,7 +104,9 @@ namespace Db4objects.Db4o
             if (IndexOf(obj) < 0)
             {
                 objects.Add(obj);
+                states.Add(null);
             }
+            states[IndexOf(obj)] = State(obj);
         }
 
         public void Delete(object obj)
@@ -109,12 +115,13 @@ namespace Db4objects.Db4o
             if (index >= 0)
             {
                 objects.RemoveAt(index);
+                states.RemoveAt(index);
             }
         }
 
         public void Commit()
         {
-            File.WriteAllText(fileName, JsonConvert.SerializeObject(objects, Formatting.Indented, settings));
+            File.WriteAllText(fileName, "[" + string.Join(",\n", states) + "]");
         }
 
         public void Close()
@@ -135,6 +142,11 @@ namespace Db4objects.Db4o
         public IList<T> Query<T>(Predicate<T> match, IComparer<T> comparer)
         {
             return objects.OfType<T>().Where(o => match(o)).OrderBy(o => o, comparer).ToList();
+        }
+
+        private static string State(object obj)
+        {
+            return JsonConvert.SerializeObject(obj, Formatting.Indented, settings);
         }
 
         private int IndexOf(object obj)

@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -126,6 +128,19 @@ namespace sch.Tests
             Assert.Equal(new[] { "日", "夜'", "休" }, new[] { Cell(0, 0), Cell(0, 11), Cell(1, 12) });
             Assert.Equal(new[] { 1, 1, 1, 1, 1 }, new[] { Sheet.日別集計複[0].Get2日別集計値(0), Sheet.日別集計複[1].Get2日別集計値(11),
                 Sheet.個人集計複[0].Get2個人別集計値(0), Sheet.個人集計複[1].Get2個人別集計値(1), Sheet.個人集計複[1].Get2個人別集計値(49) });
+        }
+
+        [Fact]
+        public void 前月の表の後半として一部だけある月も当月1日からなら全日を出す()
+        {
+            var part = new 年月クラス { 年 = 2027, 月 = 2 };
+            for (int i = 0; i < 20; i++)
+                part.set日(i, (i + 1).ToString());
+            Sample(false, 1, false, part);
+            Open("2027", "2");
+            var month = (年月クラス)Field("nenGetu1");
+            Assert.Equal(Enumerable.Range(1, 28).Select(d => d + "日月火水木金土".Substring((int)new DateTime(2027, 2, d).DayOfWeek, 1)),
+                Enumerable.Range(0, 28).Select(i => month.get日(i) + month.get曜日(i)));
         }
 
         [Fact]
@@ -270,13 +285,27 @@ namespace sch.Tests
         }
 
         [Fact]
-        public void 印刷プレビューと印刷設定とページ設定が開く()
+        public void ページ設定のあとも横向きで印刷プレビューは氏名を出しそのあとも印刷できる()
         {
             Sample(false, 1, false);
             Open("2026", "12");
-            Assert.Equal(new[] { "PrintPreviewDialog" }, Menu("印刷プレビューToolStripMenuItem"));
-            Assert.Equal(new[] { "DialogForm" }, Menu("印刷設定ToolStripMenuItem"));
             Assert.Equal(new[] { "DialogForm" }, Menu("ページ設定ToolStripMenuItem"));
+            Assert.Equal(new[] { "DialogForm" }, Menu("印刷設定ToolStripMenuItem"));
+            int dark = 0;
+            Assert.Equal(new[] { "PrintPreviewDialog" }, Menu("印刷プレビューToolStripMenuItem", (Action<Form>)(f =>
+            {
+                // the preview page's first name cell
+                var preview = f.Controls.OfType<PrintPreviewControl>().Single();
+                preview.Refresh();
+                var page = (Bitmap)((PreviewPageInfo[])Modal.Field(preview, "page_infos"))[0].Image;
+                for (int x = 60; x < 140; x++)
+                    for (int y = 165; y < 180; y++)
+                        dark += page.GetPixel(x, y).GetBrightness() < 0.5 ? 1 : 0;
+                f.DialogResult = DialogResult.OK;
+            })));
+            Assert.NotEqual(0, dark);
+            Assert.Contains("山田", Printed.Text(() => Menu("印刷ToolStripMenuItem1")));
+            Assert.True(((PrintDocument)Field("printDocument1")).DefaultPageSettings.Landscape);
         }
     }
 }

@@ -187,6 +187,26 @@ namespace sch.Tests
         }
 
         [Fact]
+        public void 適用しない変更はキャンセルで消え他のタブの適用でも保存されない()
+        {
+            Open("radioButton新規");
+            var g = Page("tabPage氏名", "dataGridView氏名");
+            Assert.Empty(Modal.Answer(() =>
+            {
+                Grid.AddRow(g, 1);
+                Grid.Type(g, 0, 1, "山田");
+                Find<Button>("button氏名適用").PerformClick();
+                Grid.Type(g, 0, 1, "鈴木");
+                Find<Button>("button氏名キャン").PerformClick();
+            }));
+            Assert.Empty(Column(g, 1));
+            Page("tabPage日別", "dataGridView日別");
+            Find<Button>("button日別適用").PerformClick();
+            Close();
+            Assert.Equal("山田", Read<個人予定表クラス>(path).Single().氏名);
+        }
+
+        [Fact]
         public void 日別集計名は表示順つきで保存され空白で削除()
         {
             Open("radioButton新規");

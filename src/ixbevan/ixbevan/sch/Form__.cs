@@ -496,6 +496,10 @@ namespace sch
             if (newDb)
             {
                 nameBindList.Clear();
+                dataGridView氏名.AllowUserToAddRows = false;
+                個人予定表クラスBindingSource.Position = 0;
+                個人予定表クラスBindingSource.DataSource = nameBindList;
+                dataGridView氏名.AllowUserToAddRows = true;
             }
             else
             {

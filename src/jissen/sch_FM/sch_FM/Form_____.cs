@@ -206,7 +206,7 @@ namespace sch
 			//存在しているかどうかを判定する
 			if(nengetuset1.Count >0){
 				nengetuKey1 = (年月クラス)nengetuset1[0];
-				if(_月度開始日日付 == 1) return;
+				if(_月度開始日日付 == 1 && nengetuKey1.get日(0) != null && nengetuKey1.get日(30) != null) return;
 				if(nengetuKey1.get日(_月度開始日日付)!=null || _月度開始日日付 != 1){
 					Predicate<年月クラス> match1b =nen=>(nen.年==b年&&nen.月==b月);
 
@@ -1620,13 +1620,15 @@ namespace sch
 			this.printPreviewDialog1.Height = y[6];
 			pageSetupDialog1.PageSettings.Landscape =true;
 			
+			PrintController printController = this.printDocument1.PrintController;
 			this.printPreviewDialog1.ShowDialog();
+			this.printDocument1.PrintController = printController;
 		}
 		
 		//印刷プリント
 		private void 印刷設定ToolStripMenuItem_Click_1(object sender, System.EventArgs e)
 		{
-			this.printDialog1.PrinterSettings = new System.Drawing.Printing.PrinterSettings();
+			this.printDialog1.PrinterSettings = this.printDocument1.PrinterSettings;
 			
 			// Show the dialog box and check its return value for OK or Cancel.
 			if(this.printDialog1.ShowDialog() == DialogResult.OK)
@@ -1634,7 +1636,7 @@ namespace sch
 			}
 		}
 		private void ページ設定ToolStripMenuItem_Click(object sender, System.EventArgs e){
-			this.pageSetupDialog1.PageSettings = new System.Drawing.Printing.PageSettings();
+			this.pageSetupDialog1.PageSettings = this.printDocument1.DefaultPageSettings;
 			pageSetupDialog1.PageSettings.Landscape =true;	
 			// Show the dialog box and check its return value for OK or Cancel.
 			if(this.pageSetupDialog1.ShowDialog() == DialogResult.OK)
@@ -1651,8 +1653,10 @@ namespace sch
 		                                      System.Drawing.Printing.PrintPageEventArgs e){
 
 			layout y = new layout();
-			e.Graphics.PageUnit = GraphicsUnit.Point;
-			e.Graphics.ScaleTransform(0.72f, 0.72f);
+			if(!printDocument1.PrintController.IsPreview){
+				e.Graphics.PageUnit = GraphicsUnit.Point;
+				e.Graphics.ScaleTransform(0.72f, 0.72f);
+			}
 			
 			//ページ描写
 			LineToPrint(e,y);
