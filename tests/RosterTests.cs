@@ -290,9 +290,12 @@ namespace sch.Tests
             Sample(false, 1, false);
             Open("2026", "12");
             Assert.Equal(new[] { "DialogForm" }, Menu("ページ設定ToolStripMenuItem"));
-            Assert.Equal(new[] { "DialogForm" }, Menu("印刷設定ToolStripMenuItem"));
+            // the Print dialog's own OK button, as a user answers it
+            Assert.Equal(new[] { "DialogForm" }, Menu("印刷設定ToolStripMenuItem", (Action<Form>)(f =>
+                f.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick())));
             int dark = 0;
-            Assert.Equal(new[] { "PrintPreviewDialog" }, Menu("印刷プレビューToolStripMenuItem", (Action<Form>)(f =>
+            // the preview prints nothing
+            Assert.Throws<TimeoutException>(() => Printed.Text(() => Assert.Equal(new[] { "PrintPreviewDialog" }, Menu("印刷プレビューToolStripMenuItem", (Action<Form>)(f =>
             {
                 // the preview page's first name cell
                 var preview = f.Controls.OfType<PrintPreviewControl>().Single();
@@ -302,7 +305,7 @@ namespace sch.Tests
                     for (int y = 165; y < 180; y++)
                         dark += page.GetPixel(x, y).GetBrightness() < 0.5 ? 1 : 0;
                 f.DialogResult = DialogResult.OK;
-            })));
+            }))), 50));
             Assert.NotEqual(0, dark);
             Assert.Contains("山田", Printed.Text(() => Menu("印刷ToolStripMenuItem1")));
             Assert.True(((PrintDocument)Field("printDocument1")).DefaultPageSettings.Landscape);

@@ -1621,6 +1621,7 @@ namespace sch
 			pageSetupDialog1.PageSettings.Landscape =true;
 			
 			PrintController printController = this.printDocument1.PrintController;
+			this.printDocument1.PrintController = new StandardPrintController();
 			this.printPreviewDialog1.ShowDialog();
 			this.printDocument1.PrintController = printController;
 		}
