@@ -101,12 +101,16 @@ namespace Db4objects.Db4o
 
         public void Set(object obj)
         {
-            if (IndexOf(obj) < 0)
+            int index = IndexOf(obj);
+            if (index < 0)
             {
                 objects.Add(obj);
-                states.Add(null);
+                states.Add(State(obj));
             }
-            states[IndexOf(obj)] = State(obj);
+            else
+            {
+                states[index] = State(obj);
+            }
         }
 
         public void Delete(object obj)
