@@ -294,8 +294,7 @@ namespace sch.Tests
             Assert.Equal(new[] { "DialogForm" }, Menu("印刷設定ToolStripMenuItem", (Action<Form>)(f =>
                 f.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick())));
             int dark = 0;
-            // the preview prints nothing
-            Assert.Throws<TimeoutException>(() => Printed.Text(() => Assert.Equal(new[] { "PrintPreviewDialog" }, Menu("印刷プレビューToolStripMenuItem", (Action<Form>)(f =>
+            Action<Form> look = f =>
             {
                 // the preview page's first name cell
                 var preview = f.Controls.OfType<PrintPreviewControl>().Single();
@@ -305,7 +304,10 @@ namespace sch.Tests
                     for (int y = 165; y < 180; y++)
                         dark += page.GetPixel(x, y).GetBrightness() < 0.5 ? 1 : 0;
                 f.DialogResult = DialogResult.OK;
-            }))), 50));
+            };
+            // the preview prints nothing
+            Assert.Throws<TimeoutException>(() => Printed.Text(() =>
+                Assert.Equal(new[] { "PrintPreviewDialog" }, Menu("印刷プレビューToolStripMenuItem", look)), 50));
             Assert.NotEqual(0, dark);
             Assert.Contains("山田", Printed.Text(() => Menu("印刷ToolStripMenuItem1")));
             Assert.True(((PrintDocument)Field("printDocument1")).DefaultPageSettings.Landscape);
