@@ -200,7 +200,7 @@ namespace sch
             ListComp日別加算設定クラス ll = new ListComp日別加算設定クラス();
             IList<日別加算設定クラス> _day日別集計名 = Form設定.db.Query<日別加算設定クラス>(delegate(日別加算設定クラス setObj)
             {
-                if (勤務名 == "")
+                if (勤務名 == "" && setObj.日別勤務ID == 勤務ID)
                 { 勤務名 = setObj.日別集計名;}
                 return setObj.日別勤務ID == 勤務ID;
             },
@@ -257,6 +257,8 @@ namespace sch
                     no++;
                 }
             }
+            foreach (var v in Form設定.db.Query<日別加算設定クラス>(delegate(日別加算設定クラス setObj) { return setObj.日別勤務ID == textBox勤務ID.Text && !dcl.Contains(setObj); }))
+                Form設定.db.Delete(v);    // 行ごと消された設定
             foreach (var v in dcl)
             {//事前にdeleteするとnotstoreableになるので、事後。
 

@@ -122,12 +122,14 @@ namespace sch
         {
             Form予定表作成 f1 = new Form予定表作成(numericUpDown年.Value.ToString(), numericUpDown月.Value.ToString());
             f1.ShowDialog();
+            f1.Dispose();
         }
 
         private void button設定_Click(object sender, EventArgs e)
         {
             Form設定 f2 = new Form設定();
             f2.ShowDialog();
+            f2.Dispose();
         }
 
         private void button終了_Click(object sender, EventArgs e)

@@ -143,6 +143,33 @@ namespace sch.Tests
                 Enumerable.Range(0, 28).Select(i => month.get日(i) + month.get曜日(i)));
         }
 
+        [Theory]
+        [InlineData(typeof(個人別集計クラス))]
+        [InlineData(typeof(日別集計クラス))]
+        public void 一方の集計名がなくても表を出し集計する(Type none)
+        {
+            Sample(false, 1, false);
+            IObjectContainer db = Db4oFactory.OpenFile(path);
+            foreach (object o in db.Get(none))
+                db.Delete(o);
+            db.Close();
+            Open("2026", "12");
+            ClickCell(0, 0);
+            Press(Keys.F2);
+            Assert.Equal(1, none == typeof(日別集計クラス) ? Sheet.個人集計複[0].Get2個人別集計値(49) : Sheet.日別集計複[1].Get2日別集計値(31));
+        }
+
+        [Fact]
+        public void ファイルを選ばずに開いた表も出て操作で落ちない()
+        {
+            Assert.Equal(new[] { "DialogForm" }, Modal.Answer(() => form = new Form予定表作成("2026", "12"), DialogResult.Cancel));
+            form.Show();
+            form.Refresh();
+            ClickCell(0, 0);
+            Press(Keys.F1);
+            Assert.Empty(Menu("保存ToolStripMenuItem"));
+        }
+
         [Fact]
         public void 日付をクリックすると休日が切り替わり閉じても残る()
         {
@@ -207,6 +234,12 @@ namespace sch.Tests
             Sample(false, 1, false);
             Open("2026", "12");
             Assert.Equal(new[] { "登録人数を超えて設定できません" }, ClickCell(3, 5));
+            Press(Keys.F1);
+            Assert.Equal(new[] { "日", "" }, new[] { Cell(2, 5), Cell(3, 5) });
+            // the last day of the last staff member
+            ClickCell(2, 30);
+            Press(Keys.F1);
+            Assert.Equal(2, (int)Field("row"));
         }
 
         [Fact]

@@ -109,6 +109,19 @@ namespace sch.Tests
         }
 
         [Fact]
+        public void 新規設定を取り消して更新を選ぶとファイルを開き消さない()
+        {
+            Store(path, Shift("01", "日勤", 1));
+            form = new Form設定();
+            form.Show();
+            Assert.Equal(new[] { "DialogForm" }, Modal.Answer(() => Find<RadioButton>("radioButton新規").Checked = true, DialogResult.Cancel));
+            Assert.Equal(new[] { "DialogForm" }, Modal.Answer(() => Find<RadioButton>("radioButton更新").Checked = true, path));
+            Assert.Equal("が開かれました", Find<TextBox>("textBoxファイル状態").Text);
+            Close();
+            Assert.Single(Read<勤務クラス>(path));
+        }
+
+        [Fact]
         public void タイトル等は適用で保存されキャンセルで戻る()
         {
             Open("radioButton新規");
@@ -134,6 +147,8 @@ namespace sch.Tests
         [InlineData(true, "", "1988", "1", "和暦表示ですが和暦名が入っていません")]
         [InlineData(true, "平成", "", "1", "西暦和暦差が入っていません")]
         [InlineData(false, "", "", "", "月度開始日付が入っていません")]
+        [InlineData(true, "平成", "x", "1", "西暦和暦差が入っていません")]
+        [InlineData(false, "", "", "x", "月度開始日付が入っていません")]
         public void タイトル等の入力もれはメッセージを出し保存しない(bool 和暦, string 和暦名, string 差, string 開始日, string message)
         {
             Open("radioButton新規");
@@ -147,13 +162,20 @@ namespace sch.Tests
         }
 
         [Fact]
-        public void 新規も更新も選ばずに適用するとメッセージ()
+        public void ファイルを開かずに適用するとメッセージ()
         {
             form = new Form設定();
             form.Show();
             Find<RadioButton>("radioButton西暦").Checked = true;
             Find<TextBox>("textBox開始日").Text = "1";
             Assert.Equal(new[] { "先頭の行で新規か更新かを選んでください" }, Modal.Answer(() => Find<Button>("buttonタイトル適用").PerformClick()));
+            // 新規設定を選んでもファイルを取り消したとき
+            Modal.Answer(() => Find<RadioButton>("radioButton新規").Checked = true, DialogResult.Cancel);
+            Assert.Equal(new[] { "先頭の行で新規か更新かを選んでください" }, Modal.Answer(() => Find<Button>("buttonタイトル適用").PerformClick()));
+            var g = Page("tabPage氏名", "dataGridView氏名");
+            Grid.AddRow(g, 1);
+            Grid.Type(g, 0, 1, "山田");
+            Assert.Equal(new[] { "先頭の行で新規か更新かを選んでください" }, Modal.Answer(() => Find<Button>("button氏名適用").PerformClick()));
             Assert.Null(Form設定.db);
         }
 

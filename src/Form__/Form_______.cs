@@ -30,7 +30,7 @@ namespace sch
             //勤務IDがマッチするものを取得する
             IList<個人別加算設定クラス> result = Form設定.db.Query<個人別加算設定クラス>(delegate(個人別加算設定クラス setObj)
             {
-                    if (勤務名 == "")
+                    if (勤務名 == "" && setObj.勤務ID == 勤務ID)
                     {
                         勤務名 = setObj.個人別集計名;
                     }
@@ -93,6 +93,8 @@ namespace sch
                 }
             }
 
+            foreach (個人別加算設定クラス sm in Form設定.db.Query<個人別加算設定クラス>(delegate(個人別加算設定クラス setObj) { return setObj.勤務ID == this.textBox勤務ID.Text && !personList.Contains(setObj); }))
+                Form設定.db.Delete(sm);    // 行ごと消された設定
             foreach (個人別加算設定クラス sm in personList)
             {
                 if (sm != null)

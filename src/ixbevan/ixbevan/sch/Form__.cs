@@ -67,7 +67,7 @@ namespace sch
         /// </summary>
         private void radioButton新規_CheckedChanged(object sender, EventArgs e)
         {
-            if (db == null)
+            if (db == null && radioButton新規.Checked)
             {
                 SaveFileDialog fDlg = new SaveFileDialog();
                 fDlg.DefaultExt = "yap";
@@ -122,7 +122,7 @@ namespace sch
         /// </summary>
         private void radioButton更新_CheckedChanged(object sender, EventArgs e)
         {
-            if (db == null)
+            if (db == null && radioButton更新.Checked)
             {
                 OpenFileDialog fDlg = new OpenFileDialog();
                 fDlg.Filter = "db4o Database (*.yap)|*.yap";
@@ -150,7 +150,7 @@ namespace sch
         /// </summary>
         private void radioButton設定コピー_CheckedChanged(object sender, EventArgs e)
         {
-            if (db == null)
+            if (db == null && radioButton設定コピー.Checked)
             {
                 OpenFileDialog fDlg = new OpenFileDialog();
                 fDlg.Filter = "db4o Database (*.yap)|*.yap";
@@ -299,7 +299,7 @@ namespace sch
             
             title.和暦名 = textBox和暦名.Text;
 
-            if ( textBox差.Text == "" && title.和暦表示)
+            if ( !Int32.TryParse(textBox差.Text, out int 差) && title.和暦表示)
             {
                 MessageBox.Show("西暦和暦差が入っていません", "エラー",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -309,7 +309,7 @@ namespace sch
 
             if ( title.和暦表示 == true )
             {
-                title.西暦和暦差 = Int32.Parse(textBox差.Text);
+                title.西暦和暦差 = 差;
             }
             else
             {
@@ -319,15 +319,15 @@ namespace sch
             title.月度開始日前月 = radioButton前月.Checked;
             title.月度開始日当月 = radioButton当月.Checked;
 
-            if (textBox開始日.Text == "")
+            if (!Int32.TryParse(textBox開始日.Text, out int 開始日))
             {
                 MessageBox.Show("月度開始日付が入っていません", "エラー",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;  
             }
-            title.月度開始日日付 = Int32.Parse(textBox開始日.Text);
+            title.月度開始日日付 = 開始日;
 
-            if (radioButton新規.Checked || radioButton更新.Checked)
+            if ((radioButton新規.Checked || radioButton更新.Checked) && db != null)
             {
                 // title内の中のはすべて削除・クリアする。
                 IObjectSet objectSet = db.Get(typeof(タイトルクラス));
@@ -459,6 +459,12 @@ namespace sch
         /// </summary>
         private void button氏名適用_Click(object sender, EventArgs e)
         {
+            if (db == null)
+            {
+                MessageBox.Show("先頭の行で新規か更新かを選んでください", "エラー",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             
             List<個人予定表クラス> nameDlist = new List<個人予定表クラス>();
 
@@ -503,7 +509,8 @@ namespace sch
             }
             else
             {
-                nameDbToScreen();
+                if ( db != null )
+                    nameDbToScreen();
             }
         }
 
@@ -525,6 +532,12 @@ namespace sch
 
         private void button日別適用_Click(object sender, EventArgs e)
         {
+            if (db == null)
+            {
+                MessageBox.Show("先頭の行で新規か更新かを選んでください", "エラー",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             List<日別集計クラス> dayDlist = new List<日別集計クラス>();
 
@@ -555,7 +568,8 @@ namespace sch
 
         private void button日別キャン_Click(object sender, EventArgs e)
         {
-            dayDbToScreen();
+            if ( db != null )
+                dayDbToScreen();
         }
 
         private void dataGridView日別_CellEnter(object sender, DataGridViewCellEventArgs e)
@@ -597,6 +611,12 @@ namespace sch
 
         private void button個人別適用_Click(object sender, EventArgs e)
         {
+            if (db == null)
+            {
+                MessageBox.Show("先頭の行で新規か更新かを選んでください", "エラー",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             List<個人別集計クラス> personDlist = new List<個人別集計クラス>();
 
@@ -627,7 +647,8 @@ namespace sch
 
         private void button個人別キャン_Click(object sender, EventArgs e)
         {
-            personDbToScreen();
+            if ( db != null )
+                personDbToScreen();
         }
 
         private void dataGridView個人_CellEnter(object sender, DataGridViewCellEventArgs e)
@@ -686,6 +707,7 @@ namespace sch
 
         private void dataGridView勤務_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || db == null) return;
             if ( dataGridView勤務.Columns[e.ColumnIndex].Name
                 == "日別集計加算DataGridViewButtonColumn")
             {
@@ -782,7 +804,7 @@ namespace sch
                 dataGridView勤務.ImeMode = ImeMode.Hiragana;
             }
 
-            if (dataGridView勤務.Columns[e.ColumnIndex].Name == "翌日勤務IDDataGridViewTextBoxColumn")
+            if (dataGridView勤務.Columns[e.ColumnIndex].Name == "翌日勤務IDDataGridViewTextBoxColumn" && db != null)
             {
                 // 編集中に翌日勤務コンボボックスを作る
                 ListCompKm comparer = new ListCompKm();
@@ -822,6 +844,12 @@ namespace sch
 
         private void button勤務名適用_Click(object sender, EventArgs e)
         {
+            if (db == null)
+            {
+                MessageBox.Show("先頭の行で新規か更新かを選んでください", "エラー",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             List<勤務クラス> kinmuDlist = new List<勤務クラス>();
 
             foreach (DataGridViewRow kinmus in dataGridView勤務.Rows)
@@ -851,11 +879,13 @@ namespace sch
 
         private void button勤務名キャン_Click(object sender, EventArgs e)
         {
-            kinmuDbToScreen();
+            if ( db != null )
+                kinmuDbToScreen();
         }
 
         private void buttonガイド印刷_Click(object sender, EventArgs e)
         {
+            if (db == null) return;
             System.Drawing.Printing.PrintDocument guideDocument = new System.Drawing.Printing.PrintDocument();
             guideDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(guideDocument_PrintPage);
             guideDocument.Print();
@@ -878,6 +908,7 @@ namespace sch
                 String guide = String.Format("{0}F{1}  {2} {3}", kin.Shiftキー ? "Shift+" : "", kin.Fnキー, kin.勤務名, kin.添え字);
                 e.Graphics.DrawString(guide, drawFont, System.Drawing.Brushes.Black, 100, 100 + 30 * 行++);
             }
+            drawFont.Dispose();
         }
 
     }

@@ -153,7 +153,7 @@ namespace sch
 			
 			//年月日の表示と休日処理
 			calenderToScreen(e,y);
-			dateToScreen(e);
+			if(db1 != null)	dateToScreen(e);
 
 			//data input to screen 
 			OnMem日別集計名ToScreen(e);
@@ -884,7 +884,7 @@ namespace sch
 			}else{
 				e.DrawString(soeji, drawFont2, Brushes.Black, flowRect2);
 			}
-			
+			e.Dispose();
 		}
 
 		//日別集計値表示
@@ -907,8 +907,8 @@ namespace sch
 				flowRect.Size = new SizeF((x[4]-x[3])/31 - 3, (y[6]-y[5])/row2Sum -4);
 			}else{
 				int w = colm - 31;
-				flowRect.Location =  new PointF(x[4]+w*(x[5]-x[4])/col2Sum + 2, y[5] + roww*(y[6]-y[5])/row2Sum +3);
-				flowRect.Size = new SizeF((x[5]-x[4])/col2Sum - 3, (y[6]-y[5])/row2Sum -4);
+				flowRect.Location =  new PointF(x[4]+w*(x[5]-x[4])/Math.Max(col2Sum, 1) + 2, y[5] + roww*(y[6]-y[5])/row2Sum +3);
+				flowRect.Size = new SizeF((x[5]-x[4])/Math.Max(col2Sum, 1) - 3, (y[6]-y[5])/row2Sum -4);
 			}
 			
 			System.Drawing.Graphics e = CreateGraphics();
@@ -920,6 +920,9 @@ namespace sch
 			}else{
 				e.DrawString(string.Format("{0:#}", sum), drawFont1, Brushes.Black, flowRect, flowFormat1);
 			}
+			e.Dispose();
+			myBrush.Dispose();
+			drawFont1.Dispose();
 		}
 
 		//個人集計値の表示
@@ -940,10 +943,11 @@ namespace sch
 				System.Drawing.Graphics e = CreateGraphics();
 				e.FillRectangle(Brushes.White,flowRect);
 				e.DrawString(string.Format("{0:#}", sum), drawFont1, Brushes.Black, flowRect, flowFormat1);
+				e.Dispose();
 			}else{
 				roww=0;
-				flowRect.Location = new PointF(x[4]+colm*(x[5]-x[4])/col2Sum + 2, y[5] + roww*(y[6]-y[5])/row2Sum +3);
-				flowRect.Size = new SizeF((x[5]-x[4])/col2Sum- 3, (y[6]-y[5])/row2Sum -3);
+				flowRect.Location = new PointF(x[4]+colm*(x[5]-x[4])/col2Sum + 2, y[5] + roww*(y[6]-y[5])/Math.Max(row2Sum, 1) +3);
+				flowRect.Size = new SizeF((x[5]-x[4])/col2Sum- 3, (y[6]-y[5])/Math.Max(row2Sum, 1) -3);
 				
 				System.Drawing.Graphics e = CreateGraphics();
 				e.FillRectangle(Brushes.White,flowRect);
@@ -952,10 +956,14 @@ namespace sch
 				SolidBrush myBrush = new SolidBrush(myColor);
 				e.FillRectangles(myBrush, new RectangleF[]{flowRect});   
 				e.DrawString(string.Format("{0:#}", sum), drawFont1, Brushes.Black, flowRect, flowFormat1);
+				e.Dispose();
+				myBrush.Dispose();
 			}
+			drawFont1.Dispose();
 		}
 		//無茶なキャレット
 		private void Form予定表作成_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e){
+			if(db1 == null)	return;
 			xClass x= new xClass();
 			yClass y = new yClass();
 			
@@ -966,7 +974,10 @@ namespace sch
 				
 				while(Listdays[col] == "-" && col+1 < 31)	col++;
 
-				if(row+1 > 個人数)	MessageBox.Show("登録人数を超えて設定できません", "警告", MessageBoxButtons.OK);
+				if(row+1 > 個人数){
+					MessageBox.Show("登録人数を超えて設定できません", "警告", MessageBoxButtons.OK);
+					row = 個人数-1;
+				}
 				
 				int d = col*(x[4]-x[3])/31 +x[3] +5;
 				int f = (row+1)*(y[5]-y[4])/13 + y[4] -5;
@@ -1015,6 +1026,7 @@ namespace sch
 		//キーの設定と移動の設定
 		private void Form予定表作成_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e){
 			e.Handled = true;
+			if(db1 == null)	return;
 			switch (e.KeyCode){
 				case Keys.Right:
 					MoveCurLR1(1,0);
@@ -1289,7 +1301,7 @@ namespace sch
 					}
 					if(col>30) {
 						col = 0;
-						row++;
+						if(row+1 < 個人数)	row++;
 					}
 					
 					
@@ -1376,7 +1388,7 @@ namespace sch
 				
 				if(col>30) {
 					col = 0;
-					row++;
+					if(row+1 < 個人数)	row++;
 				}
 				
 				d =col*(x[4]-x[3])/31 +x[3]+5 ;
@@ -1431,7 +1443,7 @@ namespace sch
 				MoveCurLR(1,0);
 				if(col>30) {
 					col = 0;
-					row++;
+					if(row+1 < 個人数)	row++;
 				}
 				d =col*(x[4]-x[3])/31 +x[3]+5 ;
 				f = (row+1)*(y[5]-y[4])/13 + y[4] -5;
@@ -1452,6 +1464,7 @@ namespace sch
 		//               　　　　　　　保存
 		//---------------------------------------------------------
 		private void 保存ToolStripMenuItem_Click(object sender, System.EventArgs e){
+			if(db1 == null)	return;
 			//個人ごとの保存
 			
 			日別勤務クラス key1 = new 日別勤務クラス();
@@ -1575,6 +1588,7 @@ namespace sch
 		
 		private void OnMem休日ToDb(){
 			
+			if(db1 == null)	return;
 			int d = 0;
 			
 			IList<年月クラス> nengetuset1 = db1.Query<年月クラス>(nen => (nen.年==a年&&nen.月==a月));
@@ -1666,7 +1680,7 @@ namespace sch
 			calenderToPrint(e,y);
 			
 			//年月日の表示と休日処理
-			dateToPrint(e);
+			if(db1 != null)	dateToPrint(e);
 
 			//data input to screen 
 			OnMem日別集計名ToPrint(e);
@@ -2061,8 +2075,8 @@ namespace sch
 				flowRect.Size = new SizeF((x[4]-x[3])/31 - 3, (y[6]-y[5])/row2Sum -4);
 			}else{
 				int w = colm - 31;
-				flowRect.Location =  new PointF(x[4]+w*(x[5]-x[4])/col2Sum + 2, y[5] + roww*(y[6]-y[5])/row2Sum +3);
-				flowRect.Size = new SizeF((x[5]-x[4])/col2Sum - 3, (y[6]-y[5])/row2Sum -4);
+				flowRect.Location =  new PointF(x[4]+w*(x[5]-x[4])/Math.Max(col2Sum, 1) + 2, y[5] + roww*(y[6]-y[5])/row2Sum +3);
+				flowRect.Size = new SizeF((x[5]-x[4])/Math.Max(col2Sum, 1) - 3, (y[6]-y[5])/row2Sum -4);
 			}
 			
 			e.Graphics.FillRectangle(Brushes.White, flowRect);
@@ -2103,8 +2117,8 @@ namespace sch
 				e.Graphics.DrawString(string.Format("{0:#}", sum), drawFont1, Brushes.Black, flowRect, flowFormat1);
 			}else{
 				roww=0;
-				flowRect.Location = new PointF(x[4]+colm*(x[5]-x[4])/col2Sum + 2, y[5] + roww*(y[6]-y[5])/row2Sum +2);
-				flowRect.Size = new SizeF((x[5]-x[4])/col2Sum- 3, (y[6]-y[5])/row2Sum -3);
+				flowRect.Location = new PointF(x[4]+colm*(x[5]-x[4])/col2Sum + 2, y[5] + roww*(y[6]-y[5])/Math.Max(row2Sum, 1) +2);
+				flowRect.Size = new SizeF((x[5]-x[4])/col2Sum- 3, (y[6]-y[5])/Math.Max(row2Sum, 1) -3);
 				
 				e.Graphics.FillRectangle(Brushes.White,flowRect);
 				
