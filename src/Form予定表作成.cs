@@ -62,8 +62,6 @@ namespace sch
 		{
 			_年 = int.Parse(y年);
 			_月 = int.Parse(y月);
-			new 年月クラス();
-			new 年月クラス();
 			
 			InitializeComponent();	
 			
@@ -205,14 +203,14 @@ namespace sch
 			nengetuset1 = db1.Query(match1a);
 			//存在しているかどうかを判定する
 			if(nengetuset1.Count >0){
-				nengetuKey1 = (年月クラス)nengetuset1[0];
+				nengetuKey1 = nengetuset1[0];
 				if(_月度開始日日付 == 1 && nengetuKey1.get日(0) != null && nengetuKey1.get日(30) != null) return;
 				if(nengetuKey1.get日(_月度開始日日付)!=null || _月度開始日日付 != 1){
 					Predicate<年月クラス> match1b =nen=>(nen.年==b年&&nen.月==b月);
 
 					nengetuset2 = db1.Query(match1b);
 					if(nengetuset2.Count >0){
-						nengetuKey2 = (年月クラス)nengetuset2[0];
+						nengetuKey2 = nengetuset2[0];
 						return;
 					}
 				}
@@ -238,7 +236,7 @@ namespace sch
 					nengetuKey1.set日(d-1, d.ToString());
 					nengetuKey1.set曜日(d-1, 曜日[(int)本日1.DayOfWeek]);
 					nengetuKey1.set第Ｎ曜日(d-1, (d-1)/7 + 1);
-					if((int)本日1.DayOfWeek == 0 || 本日1.DayOfWeek == DayOfWeek.Saturday){
+					if(本日1.DayOfWeek == DayOfWeek.Sunday || 本日1.DayOfWeek == DayOfWeek.Saturday){
 						nengetuKey1.set休日(d-1, true);
 					}
 					本日1 =本日1.AddDays(1);
@@ -260,7 +258,7 @@ namespace sch
 						Predicate<年月クラス> match1b =nen=>(nen.年==b年&&nen.月==b月);
 
 					nengetuset1 = db1.Query(match1b);
-					if(nengetuset1.Count >0)	nengetuKey2 = (年月クラス)nengetuset1[0];
+					if(nengetuset1.Count >0)	nengetuKey2 = nengetuset1[0];
 					}
 				}
 				if(d>31 && _月度開始日日付 != 1){
@@ -268,7 +266,7 @@ namespace sch
 					nengetuKey2.set曜日(d-32, 曜日[(int)本日2.DayOfWeek]);
 					nengetuKey2.set第Ｎ曜日(d-32, (d-32)/7 + 1);
 					
-					if((int)本日2.DayOfWeek == 0 || 本日2.DayOfWeek == DayOfWeek.Saturday){
+					if(本日2.DayOfWeek == DayOfWeek.Sunday || 本日2.DayOfWeek == DayOfWeek.Saturday){
 						nengetuKey2.set休日(d-32, true);
 					}
 					本日2 =本日2.AddDays(1);
@@ -525,32 +523,32 @@ namespace sch
 		
 		//表題の表示
 		private void TitleToScreen(PaintEventArgs e, layout yl){
-			RectangleF x相談1 = new RectangleF (Point.Add(yl[11], new Size( 30,-30)), new Size(240, 20));
+			RectangleF rect年月 = new RectangleF (Point.Add(yl[11], new Size( 30,-30)), new Size(240, 20));
 			StringFormat flowFormat1 = new StringFormat();
 			flowFormat1.Alignment = StringAlignment.Center ;
 			flowFormat1.LineAlignment  = StringAlignment.Far;
 			Font drawFont1 = new Font("ＭＳ 明朝", 16);
 			
-			e.Graphics.DrawString(textBox年月Text, drawFont1, Brushes.Black, x相談1);
+			e.Graphics.DrawString(textBox年月Text, drawFont1, Brushes.Black, rect年月);
 			
 			
-			RectangleF x相談2 = new RectangleF (Point.Add(yl[11], new Size( 270,-50)), new Size(550, 45));
+			RectangleF rectタイトル = new RectangleF (Point.Add(yl[11], new Size( 270,-50)), new Size(550, 45));
 			StringFormat flowFormat2 = new StringFormat();
 			flowFormat2.Alignment = StringAlignment.Center ;
 			flowFormat2.LineAlignment  = StringAlignment.Far;
 			Font drawFont2 = new Font("ＭＳ 明朝", 24);
 			//DB4Oからタイトルを取得する。
 			
-			e.Graphics.DrawString(textBoxタイトルText, drawFont2, Brushes.Black, x相談2, flowFormat2);
+			e.Graphics.DrawString(textBoxタイトルText, drawFont2, Brushes.Black, rectタイトル, flowFormat2);
 			
-			RectangleF x相談3 = new RectangleF (Point.Add(yl[11], new Size( 820,-25)), new Size(260, 20));
+			RectangleF rect所属 = new RectangleF (Point.Add(yl[11], new Size( 820,-25)), new Size(260, 20));
 			
 			StringFormat flowFormat3 = new StringFormat();
 			flowFormat3.Alignment =  StringAlignment.Far;
 			flowFormat3.LineAlignment =  StringAlignment.Far;
 			Font drawFont3 = new Font("ＭＳ 明朝", 10);
 			
-			e.Graphics.DrawString(textBox所属Text, drawFont3, Brushes.Black, x相談3, flowFormat3);
+			e.Graphics.DrawString(textBox所属Text, drawFont3, Brushes.Black, rect所属, flowFormat3);
 			
 		}
 		//ガイドのつくり
@@ -631,10 +629,10 @@ namespace sch
 
 			
 			for(int i=0; i<31; i++){
-				flowRect1 = new RectangleF(new PointF((float)(x[3] + i*(x[4]-x[3])/31),(float)y[2]), new SizeF(w1, (float)(y[3]-y[2])));
-				flowRect2 = new RectangleF(new PointF((float)(x[3] + i*(x[4]-x[3])/31),(float)(y[3]+10)), new SizeF(w1, (float)(y[4]-y[3]-10)));
-				flowRect3 = new RectangleF(new PointF((float)(x[3]+18+i*(x[4]-x[3])/31),(float)(y[3]+3)), new SizeF(10, 10));
-				flowRect4 = new RectangleF(new PointF((float)(x[3] + i*(x[4]-x[3])/31),(float)y[2]), new SizeF(w1, (float)(y[6]-y[2])));
+				flowRect1 = new RectangleF(new PointF(x[3] + i*(x[4]-x[3])/31,y[2]), new SizeF(w1, y[3]-y[2]));
+				flowRect2 = new RectangleF(new PointF(x[3] + i*(x[4]-x[3])/31,y[3]+10), new SizeF(w1, y[4]-y[3]-10));
+				flowRect3 = new RectangleF(new PointF(x[3]+18+i*(x[4]-x[3])/31,y[3]+3), new SizeF(10, 10));
+				flowRect4 = new RectangleF(new PointF(x[3] + i*(x[4]-x[3])/31,y[2]), new SizeF(w1, y[6]-y[2]));
 				
 				d = _月度開始日日付 + i;
 				
@@ -670,10 +668,10 @@ namespace sch
 					
 					for(int i=d -_月度開始日日付; i<31; i++){
 						
-						flowRect1 = new RectangleF(new PointF((float)(x[3] + i*(x[4]-x[3])/31),(float)y[2]), new SizeF(w1, (float)(y[3]-y[2])));
-						flowRect2 = new RectangleF(new PointF((float)(x[3] + i*(x[4]-x[3])/31),(float)(y[3]+10)), new SizeF(w1, (float)(y[4]-y[3]-10)));
-						flowRect3 = new RectangleF(new PointF((float)(x[3]+18+i*(x[4]-x[3])/31),(float)(y[3]+3)), new SizeF(10, 10));
-						flowRect4 = new RectangleF(new PointF((float)(x[3] + i*(x[4]-x[3])/31),(float)y[2]), new SizeF(w1, (float)(y[6]-y[2])));
+						flowRect1 = new RectangleF(new PointF(x[3] + i*(x[4]-x[3])/31,y[2]), new SizeF(w1, y[3]-y[2]));
+						flowRect2 = new RectangleF(new PointF(x[3] + i*(x[4]-x[3])/31,y[3]+10), new SizeF(w1, y[4]-y[3]-10));
+						flowRect3 = new RectangleF(new PointF(x[3]+18+i*(x[4]-x[3])/31,y[3]+3), new SizeF(10, 10));
+						flowRect4 = new RectangleF(new PointF(x[3] + i*(x[4]-x[3])/31,y[2]), new SizeF(w1, y[6]-y[2]));
 						
 						d = _月度開始日日付 + i;
 						
@@ -1455,9 +1453,9 @@ namespace sch
 			}
 		}
 		private string set勤務ToOnMem(string kinmuID){
-			string service = OnmemYotei.個人複[row].get2勤務ID(col);
+			string oldKinmu = OnmemYotei.個人複[row].get2勤務ID(col);
 			OnmemYotei.個人複[row].set2勤務ID(col, kinmuID);
-			return service ;
+			return oldKinmu ;
 		}
 		
 		//---------------------------------------------------------
@@ -1509,7 +1507,6 @@ namespace sch
 				Predicate<日別勤務クラス> pre2 = hibetu =>(hibetu.氏名 == OnmemYotei.個人複[roww].氏名 && hibetu.年==b年 && hibetu.月==b月);
 				//2月度目の入力
 				//指定した条件のResultベクトルを作る　AND検索
-				result = null;
 				result = db1.Query(pre2, myComparator);
 				
 				foreach (日別勤務クラス o in result){
@@ -1743,32 +1740,32 @@ namespace sch
 		//表題の表示
 		
 		private void TitleToPrint(PrintPageEventArgs  e, layout yl){
-			RectangleF x相談1 = new RectangleF (Point.Add(yl[11], new Size( 30,-30)), new Size(240, 20));
+			RectangleF rect年月 = new RectangleF (Point.Add(yl[11], new Size( 30,-30)), new Size(240, 20));
 			StringFormat flowFormat1 = new StringFormat();
 			flowFormat1.Alignment = StringAlignment.Center ;
 			flowFormat1.LineAlignment  = StringAlignment.Far;
 			Font drawFont1 = new Font("ＭＳ 明朝", 16);
 			
-			e.Graphics.DrawString(textBox年月Text, drawFont1, Brushes.Black, x相談1);
+			e.Graphics.DrawString(textBox年月Text, drawFont1, Brushes.Black, rect年月);
 			
 			
-			RectangleF x相談2 = new RectangleF (Point.Add(yl[11], new Size( 270,-50)), new Size(550, 45));
+			RectangleF rectタイトル = new RectangleF (Point.Add(yl[11], new Size( 270,-50)), new Size(550, 45));
 			StringFormat flowFormat2 = new StringFormat();
 			flowFormat2.Alignment = StringAlignment.Center ;
 			flowFormat2.LineAlignment  = StringAlignment.Far;
 			Font drawFont2 = new Font("ＭＳ 明朝", 24);
 			
 			
-			e.Graphics.DrawString(textBoxタイトルText, drawFont2, Brushes.Black, x相談2, flowFormat2);
+			e.Graphics.DrawString(textBoxタイトルText, drawFont2, Brushes.Black, rectタイトル, flowFormat2);
 			
-			RectangleF x相談3 = new RectangleF (Point.Add(yl[11], new Size( 820,-25)), new Size(260, 20));
+			RectangleF rect所属 = new RectangleF (Point.Add(yl[11], new Size( 820,-25)), new Size(260, 20));
 			
 			StringFormat flowFormat3 = new StringFormat();
 			flowFormat3.Alignment =  StringAlignment.Far;
 			flowFormat3.LineAlignment =  StringAlignment.Far;
 			Font drawFont3 = new Font("ＭＳ 明朝", 10);
 			
-			e.Graphics.DrawString(textBox所属Text, drawFont3, Brushes.Black, x相談3, flowFormat3);
+			e.Graphics.DrawString(textBox所属Text, drawFont3, Brushes.Black, rect所属, flowFormat3);
 			
 		}
 
@@ -1854,10 +1851,10 @@ namespace sch
 
 			
 			for(int i=0; i<31; i++){
-				flowRect1 = new RectangleF(new PointF((float)(x[3] + i*(x[4]-x[3])/31),(float)y[2]), new SizeF(w1, (float)(y[3]-y[2])));
-				flowRect2 = new RectangleF(new PointF((float)(x[3] + i*(x[4]-x[3])/31),(float)(y[3]+10)), new SizeF(w1, (float)(y[4]-y[3]-10)));
-				flowRect3 = new RectangleF(new PointF((float)(x[3]+18+i*(x[4]-x[3])/31),(float)(y[3]+3)), new SizeF(10, 10));
-				flowRect4 = new RectangleF(new PointF((float)(x[3] + i*(x[4]-x[3])/31),(float)y[2]), new SizeF(w1, (float)(y[6]-y[2])));
+				flowRect1 = new RectangleF(new PointF(x[3] + i*(x[4]-x[3])/31,y[2]), new SizeF(w1, y[3]-y[2]));
+				flowRect2 = new RectangleF(new PointF(x[3] + i*(x[4]-x[3])/31,y[3]+10), new SizeF(w1, y[4]-y[3]-10));
+				flowRect3 = new RectangleF(new PointF(x[3]+18+i*(x[4]-x[3])/31,y[3]+3), new SizeF(10, 10));
+				flowRect4 = new RectangleF(new PointF(x[3] + i*(x[4]-x[3])/31,y[2]), new SizeF(w1, y[6]-y[2]));
 				
 				//休日の背景の網掛け
 				if(OnMem休日[i] == true){

@@ -64,7 +64,7 @@ namespace sch
         }
         public bool getロック(int colm)
         {
-            return ((bool)_ロック[colm]);
+            return (_ロック[colm]);
         }
         public void setロック(int colm, bool Lock)
         {
