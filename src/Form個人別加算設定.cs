@@ -43,10 +43,10 @@ namespace sch
             }
 
             //コンボボックスのデータを取得する
-            ListComp個人別集計クラス com5 = new ListComp個人別集計クラス();
-            IList<個人別集計クラス> result15 = Form設定.db.Query<個人別集計クラス>(com5);
+            ListComp個人別集計クラス comp集計名 = new ListComp個人別集計クラス();
+            IList<個人別集計クラス> result集計名 = Form設定.db.Query<個人別集計クラス>(comp集計名);
             個人別集計名DataGridViewTextBoxColumn.Items.Clear();
-            foreach (個人別集計クラス y in result15)
+            foreach (個人別集計クラス y in result集計名)
             {
                 個人別集計名DataGridViewTextBoxColumn.Items.Add(y.個人別集計名);
             }

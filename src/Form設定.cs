@@ -181,20 +181,20 @@ namespace sch
 
                         if (MessageBox.Show("タイトルクラスをコピーしますか", "選択", MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
-                            IObjectSet objectSetが = db.Get(typeof(タイトルクラス));
-                            foreach (タイトルクラス objが in objectSetが)
+                            IObjectSet objectSet = db.Get(typeof(タイトルクラス));
+                            foreach (タイトルクラス obj in objectSet)
                             {
-                                dbc.Set(objが);
+                                dbc.Set(obj);
                             }
                         }
 
                         if (MessageBox.Show("個人予定表クラスをコピーしますか", "選択", MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
                             ListComp comparer = new ListComp();
-                            IList<個人予定表クラス> resultsか;
-                            resultsか = db.Query<個人予定表クラス>(comparer);
+                            IList<個人予定表クラス> results;
+                            results = db.Query<個人予定表クラス>(comparer);
                             int 表示順c = 0;
-                            foreach ( var 個人クラス in resultsか )
+                            foreach ( var 個人クラス in results )
                             {
                                 個人クラス.表示順 = ++表示順c * 10;
                                 dbc.Set(個人クラス);
@@ -205,9 +205,9 @@ namespace sch
                         if (MessageBox.Show("勤務クラスをコピーしますか", "選択", MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
                             ListCompKm comparer = new ListCompKm();
-                            IList<勤務クラス> resultsか;
-                            resultsか = db.Query<勤務クラス>( comparer );
-                            foreach (勤務クラス kin in resultsか)
+                            IList<勤務クラス> results;
+                            results = db.Query<勤務クラス>( comparer );
+                            foreach (勤務クラス kin in results)
                             {
                                 dbc.Set(kin);
                             }
@@ -216,9 +216,9 @@ namespace sch
                         if (MessageBox.Show("日別加算設定クラスをコピーしますか", "選択", MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
                             ListCompDK comparer = new ListCompDK();
-                            IList<日別加算設定クラス> resultsか;
-                            resultsか = db.Query<日別加算設定クラス>(comparer);
-                            foreach (日別加算設定クラス kin in resultsか)
+                            IList<日別加算設定クラス> results;
+                            results = db.Query<日別加算設定クラス>(comparer);
+                            foreach (日別加算設定クラス kin in results)
                             {
                                 dbc.Set(kin);
                             }
@@ -227,9 +227,9 @@ namespace sch
                         if (MessageBox.Show("個人別加算設定クラスをコピーしますか", "選択", MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
                             ListCompKK comparer = new ListCompKK();
-                            IList<個人別加算設定クラス> resultsか;
-                            resultsか = db.Query<個人別加算設定クラス>(comparer);
-                            foreach (個人別加算設定クラス kin in resultsか)
+                            IList<個人別加算設定クラス> results;
+                            results = db.Query<個人別加算設定クラス>(comparer);
+                            foreach (個人別加算設定クラス kin in results)
                             {
                                 dbc.Set(kin);
                             }
@@ -238,9 +238,9 @@ namespace sch
                         if (MessageBox.Show("日別集計クラスをコピーしますか", "選択", MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
                             ListCompD comparer = new ListCompD();
-                            IList<日別集計クラス> resultsか;
-                            resultsか = db.Query<日別集計クラス>(comparer);
-                            foreach (日別集計クラス kin in resultsか)
+                            IList<日別集計クラス> results;
+                            results = db.Query<日別集計クラス>(comparer);
+                            foreach (日別集計クラス kin in results)
                             {
                                 dbc.Set(kin);
                             }
@@ -249,9 +249,9 @@ namespace sch
                         if (MessageBox.Show("個人別集計クラスをコピーしますか", "選択", MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
                             ListCompK comparer = new ListCompK();
-                            IList<個人別集計クラス> resultsか;
-                            resultsか = db.Query<個人別集計クラス>(comparer);
-                            foreach (個人別集計クラス kin in resultsか)
+                            IList<個人別集計クラス> results;
+                            results = db.Query<個人別集計クラス>(comparer);
+                            foreach (個人別集計クラス kin in results)
                             {
                                 dbc.Set(kin);
                             }
@@ -780,8 +780,7 @@ namespace sch
                         seed = seed - 12;
                     }
 
-                    Int32 keyname = seed;
-                    dataGridView勤務.Rows[e.RowIndex].Cells[i].Value = keyname;
+                    dataGridView勤務.Rows[e.RowIndex].Cells[i].Value = seed;
 
                 }
             }
