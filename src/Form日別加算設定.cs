@@ -197,24 +197,24 @@ namespace sch
         private void dayDbToScreen(string 勤務ID, string 勤務名)
         {
             var blist = new System.ComponentModel.BindingList<sch.日別加算設定クラス>();
-            ListComp日別加算設定クラス ll = new ListComp日別加算設定クラス();
-            IList<日別加算設定クラス> _day日別集計名 = Form設定.db.Query<日別加算設定クラス>(delegate(日別加算設定クラス setObj)
+            ListComp日別加算設定クラス comp = new ListComp日別加算設定クラス();
+            IList<日別加算設定クラス> result = Form設定.db.Query<日別加算設定クラス>(delegate(日別加算設定クラス setObj)
             {
                 if (勤務名 == "" && setObj.日別勤務ID == 勤務ID)
                 { 勤務名 = setObj.日別集計名;}
                 return setObj.日別勤務ID == 勤務ID;
             },
-            ll);
-            foreach (var l2 in _day日別集計名)
+            comp);
+            foreach (var l2 in result)
             {//日別加算クラスがあるときだけ勤務IDの設定がある
                 blist.Add(l2);
             }
 
-            ListComp日別集計クラス x = new ListComp日別集計クラス();
-            IList<日別集計クラス> _day1 = Form設定.db.Query<日別集計クラス>(x);
+            ListComp日別集計クラス comp集計名 = new ListComp日別集計クラス();
+            IList<日別集計クラス> result集計名 = Form設定.db.Query<日別集計クラス>(comp集計名);
 
             日別集計名DataGridViewTextBoxColumn.Items.Clear();
-            foreach (var l2 in _day1)
+            foreach (var l2 in result集計名)
             {
                 日別集計名DataGridViewTextBoxColumn.Items.Add(l2.日別集計名);
             }
@@ -290,11 +290,11 @@ namespace sch
         }
         public int get日別集計名表示順(string 日別集計名)
         {
-            IList<日別集計クラス> _day1 =Form設定.db.Query<日別集計クラス>(delegate(日別集計クラス day)
+            IList<日別集計クラス> result =Form設定.db.Query<日別集計クラス>(delegate(日別集計クラス day)
             {
                 return day.日別集計名 == 日別集計名;
             });
-            foreach (日別集計クラス day1 in _day1)
+            foreach (日別集計クラス day1 in result)
             {
                 return day1.日別集計名表示順;
             }
