@@ -361,6 +361,17 @@ namespace sch
             }
         }
 
+        /// <summary>
+        /// 設定ファイルが開かれていなければ、新規か更新かを選ぶようにメッセージを出す。
+        /// </summary>
+        private bool ファイル未選択()
+        {
+            if (db != null) return false;
+            MessageBox.Show("先頭の行で新規か更新かを選んでください", "エラー",
+                MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return true;
+        }
+
         private void radioButton和暦_Click(object sender, EventArgs e)
         {
             // 和暦を選ぶのは西暦が和暦に変わったということ
@@ -459,12 +470,7 @@ namespace sch
         /// </summary>
         private void button氏名適用_Click(object sender, EventArgs e)
         {
-            if (db == null)
-            {
-                MessageBox.Show("先頭の行で新規か更新かを選んでください", "エラー",
-                    MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
+            if (ファイル未選択()) return;
             
             List<個人予定表クラス> nameDlist = new List<個人予定表クラス>();
 
@@ -532,12 +538,7 @@ namespace sch
 
         private void button日別適用_Click(object sender, EventArgs e)
         {
-            if (db == null)
-            {
-                MessageBox.Show("先頭の行で新規か更新かを選んでください", "エラー",
-                    MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
+            if (ファイル未選択()) return;
 
             List<日別集計クラス> dayDlist = new List<日別集計クラス>();
 
@@ -611,12 +612,7 @@ namespace sch
 
         private void button個人別適用_Click(object sender, EventArgs e)
         {
-            if (db == null)
-            {
-                MessageBox.Show("先頭の行で新規か更新かを選んでください", "エラー",
-                    MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
+            if (ファイル未選択()) return;
 
             List<個人別集計クラス> personDlist = new List<個人別集計クラス>();
 
@@ -843,12 +839,7 @@ namespace sch
 
         private void button勤務名適用_Click(object sender, EventArgs e)
         {
-            if (db == null)
-            {
-                MessageBox.Show("先頭の行で新規か更新かを選んでください", "エラー",
-                    MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
+            if (ファイル未選択()) return;
             List<勤務クラス> kinmuDlist = new List<勤務クラス>();
 
             foreach (DataGridViewRow kinmus in dataGridView勤務.Rows)
